@@ -1,0 +1,70 @@
+using System;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+/// <summary>
+/// Patrol with no target: wanders within z 100–2200.1, altitude 15.1–400.1 and x -600.1–600.1, at
+/// 5.1 units per second.
+/// </summary>
+public class Ffifteen : MonoBehaviour
+{
+    public Transform x31;
+    public float x_axis;
+    public float speed31 = 5.1f;
+    public float y_axis = 100.1f;
+    public float rotates = 15.1f;
+    private float direction1 = 10.1f;
+
+    // Use this for initialization
+    private void Start()
+    {
+        x31 = GetComponent<Transform>();
+    }
+
+    // Update is called once per frame
+    private void Update()
+    {
+        var randomx = UnityEngine.Random.Range(1, 1000);
+        if (x31.position.z < 2200.1f && x31.position.z > 100)
+        {
+            direction1 += 10.1f;
+            // x_axis stays 0 unless set nonzero; then it is scaled by direction1 × deltaTime each
+            // frame here.
+            x_axis = x_axis * direction1 * Time.deltaTime;
+            x31.RotateAround(x31.position, x31.right, x_axis * Time.deltaTime);
+        }
+        else if (x31.position.y < 400.1f && x31.position.y > 15.1f)
+        {
+            x31.Rotate(transform.TransformDirection(Vector3.left));
+        }
+        else // down
+        {
+            x31.Rotate(transform.TransformDirection(Vector3.down));
+        }
+
+        // Past the x limits it turns back, except on a 1-in-999 roll.
+        if (x31.position.x < -600.1f)
+        {
+            if (randomx == 30)
+                x31.Rotate(transform.TransformDirection(Vector3.left));
+            else
+            {
+                x31.Rotate(transform.TransformDirection(Vector3.down));
+                x31.RotateAround(x31.position, x31.right, x_axis * Time.deltaTime);
+            }
+        }
+        else if (x31.position.x > 600.1f)
+        {
+            if (randomx == 50)
+                x31.Rotate(transform.TransformDirection(Vector3.left));
+            else
+            {
+                x31.Rotate(transform.TransformDirection(Vector3.right));
+                x31.RotateAround(x31.position, x31.right, x_axis * Time.deltaTime);
+            }
+        }
+
+        direction1 += 1.1f;
+        x31.Translate(Vector3.forward * speed31 * Time.deltaTime);
+    }
+}
