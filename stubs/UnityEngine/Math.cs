@@ -86,7 +86,8 @@ namespace UnityEngine
 		static float Wrap(float radians)
 		{
 			float d = radians * 180 / MathF.PI % 360;
-			return d < 0 ? d + 360 : d + 0f;
+			d = d < 0 ? d + 360 : d + 0f;
+			return d >= 360 ? 0 : d;
 		}
 
 		public static Quaternion LookRotation(Vector3 forward, Vector3 upwards)
