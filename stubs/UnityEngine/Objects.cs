@@ -54,7 +54,7 @@ namespace UnityEngine
 		internal readonly List<Component> components = new List<Component>();
 		internal readonly bool inScene;
 		public string tag { get; set; } = "Untagged";
-		public bool active { get; set; } = true;
+		public bool active { get; internal set; } = true;
 		public bool activeSelf => active;
 		public Transform transform => (Transform)components[0];
 		public GameObject gameObject => this;

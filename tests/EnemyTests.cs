@@ -1,0 +1,64 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Jobs 9 to 11: enemy jets, launchers and enemy missiles.</summary>
+public class EnemyTests
+{
+	[Fact]
+	public void JetsFlyTheirPatrolsAndMig31DiesWithRespawn()
+	{
+		TextWriter console = Console.Out;
+		var log = new StringWriter();
+		Console.SetOut(log);
+		try
+		{
+			Play.Level(1);
+			string[] jets = { "Mig29", "Mig31", "f15", "F16", "F18", "U2", "MIG29C", "MIG31C", "F15C", "F16C", "F18C", "U2C" };
+			var start = Array.ConvertAll(jets, name => Play.Find(name).transform.position);
+			Engine.Wait(4);
+			for (int i = 0; i < jets.Length; i++)
+				Assert.True(Vector3.Distance(start[i] + Vector3.forward * (5.1f * 4), Play.Find(jets[i]).transform.position) < 0.1f, jets[i]);
+			Assert.InRange(Play.Find("Drone").transform.eulerAngles.y, 7, 9);
+
+			Assert.True(Play.Until(() => Play.Find("MIG31C") == null, 3));
+			Assert.Null(Play.Find("Respawn"));
+			Assert.Contains("Collision function in mig31", log.ToString());
+		}
+		finally { Console.SetOut(console); }
+	}
+
+	[Fact]
+	public void LaunchersFireWhenThePlayerIsInRange()
+	{
+		UnityEngine.Random.InitState(2);
+		Play.Level(1);
+		Play.Move("F14", 300, 100, 950);
+		Assert.True(Play.Until(() => Play.Find("SamMissile(Clone)") != null, 2));
+
+		Play.Level(1);
+		Play.Move("F14", -150, 100, 560);
+		Assert.True(Play.Until(() => Play.Find("SamMissile(Clone)") != null, 5));
+
+		Play.Level(1);
+		Assert.True(Play.Until(() => Play.Find("CruiseMissile(Clone)") != null, 60));
+	}
+
+	[Fact]
+	public void EnemyMissileHitsLoadTheirLevels()
+	{
+		UnityEngine.Random.InitState(1);
+		Play.Level(1);
+		Play.Move("F14", 300, 60, 950);
+		Assert.True(Play.Until(() => Engine.Level == 0, 10));
+
+		Play.Level(1);
+		Play.Move("Cruise", 0, 50, -150);
+		Assert.True(Play.Until(() => Engine.Level == 0, 20));
+
+		Play.Level(2);
+		Play.Move("Cruise1", 0, 50, -150);
+		Assert.True(Play.Until(() => Engine.Level == 1, 20));
+	}
+}
