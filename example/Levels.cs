@@ -81,10 +81,10 @@ public static class Levels
 			Make("Sam", "Sam", 0, 0, 250);
 			Make("Base", "buildingGround", 0, 0, -300);
 
-			var cruise = Make("Cruise", "Cruise", 60, 100, 1000).AddComponent<CruiseGuidance>();
+			var cruise = Make("Cruise", "Cruise", 60, 100, 1150).AddComponent<CruiseGuidance>();
 			cruise.transform.rotation = Quaternion.Euler(0, 180, 0);
 			cruise.explosionPrefab = Explosion;
-			var cruise1 = Make("Cruise1", "Cruise1", -60, 100, 1150).AddComponent<CruiseGuidance2>();
+			var cruise1 = Make("Cruise1", "Cruise1", -60, 100, 1000).AddComponent<CruiseGuidance2>();
 			cruise1.transform.rotation = Quaternion.Euler(0, 180, 0);
 			cruise1.explosionPrefab = Explosion;
 
