@@ -71,7 +71,7 @@ public class WeaponTests
 		Play.Level(2);
 		Play.Move("Cruise", 20, 100, 150);
 		Play.Tap("Cheff");
-		Assert.True(Play.Until(() => GameObject.FindWithTag("Cruise") == null, 7));
+		Assert.True(Play.Until(() => Play.Find("Cruise") == null, 7));
 		Assert.NotNull(GameObject.FindWithTag("Sam"));
 	}
 }

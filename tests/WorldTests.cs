@@ -15,7 +15,7 @@ public class WorldTests
 
 		Play.Level(1);
 		Play.Move("Mig31", -200, 100, 489);
-		Engine.Frame();
+		Engine.Wait(0.1f);
 		Assert.Null(Play.Find("Mig31"));
 		Assert.NotNull(GameObject.FindWithTag("Player"));
 	}
