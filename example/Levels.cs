@@ -102,33 +102,40 @@ public static class Levels
 			CheffButton = Button("Cheff");
 		}
 
+		/// <summary>The F14's control script (Realobjects or ControlsF14) and radar (Radard or Radar2),
+		/// wired as the scene set their fields.</summary>
+		public void Wire(dynamic controls, GameObject left, GameObject right, dynamic radar)
+		{
+			controls.button_Up = Up;
+			controls.button_Down = Down;
+			controls.button_Left = Left;
+			controls.button_Right = Right;
+			controls.button_Fire1 = Fire1;
+			controls.button_Fire2 = Fire2;
+			controls.button_Cheff = CheffButton;
+			controls.cheff_1 = Cheff;
+			controls.left_1 = left;
+			controls.right_1 = right;
+			radar.blip = Blip;
+			radar.blip2 = Blip2;
+			radar.blip3 = Blip3;
+			radar.blip4 = Blip4;
+			radar.radarBG = RadarBG;
+			radar.explosionPrefab = Explosion;
+		}
+
 		static Buttons Button(string name) => new GameObject(name).AddComponent<Buttons>();
 	}
 
 	static void LevelOne()
 	{
 		var w = new World();
+		GameObject sparrow = Prefab("Sparrow"), jdam = Prefab("JDAM");
+		sparrow.AddComponent<SParrowd>().explosionPrefab = w.Explosion;
+		jdam.AddComponent<Missile4>().explosionPrefab = w.Explosion;
 		var controls = w.F14.AddComponent<Realobjects>();
-		controls.button_Up = w.Up;
-		controls.button_Down = w.Down;
-		controls.button_Left = w.Left;
-		controls.button_Right = w.Right;
-		controls.button_Fire1 = w.Fire1;
-		controls.button_Fire2 = w.Fire2;
-		controls.button_Cheff = w.CheffButton;
-		controls.cheff_1 = w.Cheff;
-		controls.left_1 = Prefab("Sparrow");
-		controls.left_1.AddComponent<SParrowd>().explosionPrefab = w.Explosion;
-		controls.right_1 = Prefab("JDAM");
-		controls.right_1.AddComponent<Missile4>().explosionPrefab = w.Explosion;
-
 		var radar = w.F14.AddComponent<Radard>();
-		radar.blip = w.Blip;
-		radar.blip2 = w.Blip2;
-		radar.blip3 = w.Blip3;
-		radar.blip4 = w.Blip4;
-		radar.radarBG = w.RadarBG;
-		radar.explosionPrefab = w.Explosion;
+		w.Wire(controls, sparrow, jdam, radar);
 		radar.tank35 = Make("t35", "t35", -120, 0, 420);
 		radar.tank36 = Make("t36", "t36", 120, 0, 450);
 		radar.tank86 = Make("tank86", "tank86", 150, 0, 380);
@@ -145,27 +152,10 @@ public static class Levels
 	static void LevelTwo()
 	{
 		var w = new World();
-		var controls = w.F14.AddComponent<ControlsF14>();
-		controls.button_Up = w.Up;
-		controls.button_Down = w.Down;
-		controls.button_Left = w.Left;
-		controls.button_Right = w.Right;
-		controls.button_Fire1 = w.Fire1;
-		controls.button_Fire2 = w.Fire2;
-		controls.button_Cheff = w.CheffButton;
-		controls.cheff_1 = w.Cheff;
-		controls.left_1 = Prefab("Sparrow2");
-		controls.left_1.AddComponent<St2Sparrow>().explosionPrefab = w.Explosion;
-		controls.right_1 = Prefab("Bomb");
-		controls.right_1.AddComponent<GroundD>().explosionPrefab = w.Explosion;
-
-		var radar = w.F14.AddComponent<Radar2>();
-		radar.blip = w.Blip;
-		radar.blip2 = w.Blip2;
-		radar.blip3 = w.Blip3;
-		radar.blip4 = w.Blip4;
-		radar.radarBG = w.RadarBG;
-		radar.explosionPrefab = w.Explosion;
+		GameObject sparrow2 = Prefab("Sparrow2"), bomb = Prefab("Bomb");
+		sparrow2.AddComponent<St2Sparrow>().explosionPrefab = w.Explosion;
+		bomb.AddComponent<GroundD>().explosionPrefab = w.Explosion;
+		w.Wire(w.F14.AddComponent<ControlsF14>(), sparrow2, bomb, w.F14.AddComponent<Radar2>());
 
 		Make("AIM", "Untagged", 5, 100, 0).AddComponent<Airtoground>().explosionPrefab = w.Explosion;
 		Make("Rocket", "Untagged", -5, 100, 0).AddComponent<Missile2>().explosionPrefab = w.Explosion;
