@@ -18,10 +18,9 @@ public static class Levels
 		return go;
 	}
 
-	static GameObject Prefab(string name, string tag = "Untagged")
+	static GameObject Prefab(string name)
 	{
 		GameObject go = Engine.Prefab(name);
-		go.tag = tag;
 		go.AddComponent<Rigidbody>();
 		return go;
 	}
