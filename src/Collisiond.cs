@@ -17,7 +17,7 @@ public class Collisiond : MonoBehaviour
     private void Update()
     {
         // A player within 10.1 units is destroyed; the explosion is removed after 20 seconds.
-        if (Vector3.Distance(transform.position, f14.transform.position) < 10.1f)
+        if (f14 != null && Vector3.Distance(transform.position, f14.transform.position) < 10.1f)
         {
             exp = Instantiate(explosionPrefab, transform.position, Quaternion.identity) as GameObject;
             Destroy(f14.gameObject);

@@ -12,6 +12,8 @@ public class WorldTests
 		Engine.Frame();
 		Assert.Null(GameObject.FindWithTag("Player"));
 		Assert.NotNull(Play.Find("Explosion(Clone)"));
+		Engine.Wait(1);
+		Assert.Single(Engine.Objects, o => o.name == "Explosion(Clone)");
 
 		Play.Level(1);
 		Play.Move("Mig31", -200, 100, 489);
