@@ -24,14 +24,13 @@ public class Airtoground : MonoBehaviour
     // Use this for initialization
     private void Start()
     {
-        // Each tag must exist when Start runs; otherwise FindWithTag returns null and this line
-        // throws.
-        mig29 = GameObject.FindWithTag("MIG29C").gameObject;
-        mig31 = GameObject.FindWithTag("MIG31C").gameObject;
-        f15 = GameObject.FindWithTag("F15C").gameObject;
-        f16 = GameObject.FindWithTag("F16C").gameObject;
-        f18 = GameObject.FindWithTag("F18C").gameObject;
-        u2 = GameObject.FindWithTag("U2").gameObject;
+        // A tag with no live object when Start runs leaves its field null; the rest are still set.
+        mig29 = GameObject.FindWithTag("MIG29C");
+        mig31 = GameObject.FindWithTag("MIG31C");
+        f15 = GameObject.FindWithTag("F15C");
+        f16 = GameObject.FindWithTag("F16C");
+        f18 = GameObject.FindWithTag("F18C");
+        u2 = GameObject.FindWithTag("U2");
         xss = GetComponent<Transform>();
     }
 

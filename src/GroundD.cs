@@ -9,12 +9,12 @@ public class GroundD : MonoBehaviour {
 	private int targetRadar =  1 ;
 	
 	void Start () {
-		mig29=GameObject.FindWithTag("building1"). gameObject;
-		mig31=GameObject.FindWithTag("building3").gameObject;
-		f15=GameObject.FindWithTag("t34").gameObject;
-		f16=GameObject.FindWithTag("tank85").gameObject;
-		f18=GameObject.FindWithTag("rocket1").gameObject;
-		u2=GameObject.FindWithTag("rocketlauncher1").gameObject;
+		mig29=GameObject.FindWithTag("building1");
+		mig31=GameObject.FindWithTag("building3");
+		f15=GameObject.FindWithTag("t34");
+		f16=GameObject.FindWithTag("tank85");
+		f18=GameObject.FindWithTag("rocket1");
+		u2=GameObject.FindWithTag("rocketlauncher1");
 		xss = GetComponent<Transform>();
 	}
 	

@@ -7,12 +7,12 @@ public class Missile4 : MonoBehaviour {
 	private int targetRadar =  1 ;
 	// Use this for initialization
 	void Awake () {
-		building1=GameObject.FindWithTag("building1"). gameObject;
-		building3=GameObject.FindWithTag("building3").gameObject;
-		t34=GameObject.FindWithTag("t34").gameObject;
-		t85=GameObject.FindWithTag("tank85").gameObject;
-		rocket1=GameObject.FindWithTag("rocket1").gameObject;
-		rocketlauncher1=GameObject.FindWithTag("rocketlauncher1").gameObject;
+		building1=GameObject.FindWithTag("building1");
+		building3=GameObject.FindWithTag("building3");
+		t34=GameObject.FindWithTag("t34");
+		t85=GameObject.FindWithTag("tank85");
+		rocket1=GameObject.FindWithTag("rocket1");
+		rocketlauncher1=GameObject.FindWithTag("rocketlauncher1");
 		xss = GetComponent<Transform>();
 	}
 	// Update is called once per frame

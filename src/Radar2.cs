@@ -84,8 +84,8 @@ public class Radar2 : MonoBehaviour{
 	public float maxDist=400;//If a blip is more than this in front, left or right this distance it will not be drawn
 
 	/// <summary>
-	/// Every FindWithTag result is dereferenced right away, so a scene with no object carrying one
-	/// of these tags throws here, and the fields after it stay unset.
+	/// A tag that no object in the scene carries leaves its field null; the fields after it are
+	/// still set.
 	/// </summary>
 	void Start(){ // STARTUP ROUTINE
 	
@@ -95,33 +95,33 @@ public class Radar2 : MonoBehaviour{
 	
 	// CLONES
 	//
-	mig29=GameObject.FindWithTag("Mig29").gameObject;
-	mig31=GameObject.FindWithTag("Mig31").gameObject;
-	f15=GameObject.FindWithTag("f15").gameObject;
-	f16=GameObject.FindWithTag("F16").gameObject;
-	f18=GameObject.FindWithTag("F18").gameObject;
-	u2=GameObject.FindWithTag("U2").gameObject;
+	mig29=GameObject.FindWithTag("Mig29");
+	mig31=GameObject.FindWithTag("Mig31");
+	f15=GameObject.FindWithTag("f15");
+	f16=GameObject.FindWithTag("F16");
+	f18=GameObject.FindWithTag("F18");
+	u2=GameObject.FindWithTag("U2");
 	
 	// CLONES - no reinforced armor
-	mig29c=GameObject.FindWithTag("MIG29C").gameObject;
-	f15c=GameObject.FindWithTag("F15C").gameObject;
-	f16c=GameObject.FindWithTag("F16C").gameObject;
-	f18c=GameObject.FindWithTag("F18C").gameObject;
-	u2c=GameObject.FindWithTag("U2C").gameObject;
-	mig31c=GameObject.FindWithTag("MIG31C").gameObject;
+	mig29c=GameObject.FindWithTag("MIG29C");
+	f15c=GameObject.FindWithTag("F15C");
+	f16c=GameObject.FindWithTag("F16C");
+	f18c=GameObject.FindWithTag("F18C");
+	u2c=GameObject.FindWithTag("U2C");
+	mig31c=GameObject.FindWithTag("MIG31C");
 	//
 	//
 	// CLONES
 	//
-	drone=GameObject.FindWithTag("Drone").gameObject;
+	drone=GameObject.FindWithTag("Drone");
 	//
 	//
 	// ADDON PACK
-	building3=GameObject.FindWithTag("building3").gameObject; // main targets 2
-	tank34=GameObject.FindWithTag("t34").gameObject; // main targets 2
-	tank85=GameObject.FindWithTag("tank85").gameObject; // main targets 2
-	rocket1=GameObject.FindWithTag("rocket1").gameObject; // main targets 2
-	rocketlauncher1=GameObject.FindWithTag("rocketlauncher1").gameObject; // main targets 2
+	building3=GameObject.FindWithTag("building3"); // main targets 2
+	tank34=GameObject.FindWithTag("t34"); // main targets 2
+	tank85=GameObject.FindWithTag("tank85"); // main targets 2
+	rocket1=GameObject.FindWithTag("rocket1"); // main targets 2
+	rocketlauncher1=GameObject.FindWithTag("rocketlauncher1"); // main targets 2
 	
 	
 			

@@ -87,20 +87,20 @@ public class Radard : MonoBehaviour{
 		//Set the center object to be the object with this script
 	centerObject=GetComponent<Transform>();
 	
-	// A missing tag throws at this line and leaves every later reference unset.
-	mig29=GameObject.FindWithTag("Mig29").gameObject;
-	mig31=GameObject.FindWithTag("Mig31").gameObject;
-	f15=GameObject.FindWithTag("f15").gameObject;
-	f16=GameObject.FindWithTag("F16").gameObject;
-	f18=GameObject.FindWithTag("F18").gameObject;
-	u2=GameObject.FindWithTag("U2").gameObject;
-	drone=GameObject.FindWithTag("Drone").gameObject;
-	building1=GameObject.FindWithTag("building1").gameObject; // main targets 2  // OLD TARGET
-	building3=GameObject.FindWithTag("building3").gameObject; // main targets 2
-	tank34=GameObject.FindWithTag("t34").gameObject; // main targets 2
-	tank85=GameObject.FindWithTag("tank85").gameObject; // main targets 2
-	rocket1=GameObject.FindWithTag("rocket1").gameObject; // main targets 2
-	rocketlauncher1=GameObject.FindWithTag("rocketlauncher1").gameObject; // main targets 2
+	// A missing tag leaves its reference null; every later reference is still set.
+	mig29=GameObject.FindWithTag("Mig29");
+	mig31=GameObject.FindWithTag("Mig31");
+	f15=GameObject.FindWithTag("f15");
+	f16=GameObject.FindWithTag("F16");
+	f18=GameObject.FindWithTag("F18");
+	u2=GameObject.FindWithTag("U2");
+	drone=GameObject.FindWithTag("Drone");
+	building1=GameObject.FindWithTag("building1"); // main targets 2  // OLD TARGET
+	building3=GameObject.FindWithTag("building3"); // main targets 2
+	tank34=GameObject.FindWithTag("t34"); // main targets 2
+	tank85=GameObject.FindWithTag("tank85"); // main targets 2
+	rocket1=GameObject.FindWithTag("rocket1"); // main targets 2
+	rocketlauncher1=GameObject.FindWithTag("rocketlauncher1"); // main targets 2
 		}
 	
 		/// <summary>

@@ -16,23 +16,23 @@ public class SParrowd : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 	
-		// FindWithTag returns null when no object has the tag, so .gameObject throws; every tag
-		// must exist in the scene.
-		mig29	=	GameObject.FindWithTag ("Mig29").gameObject;
-		mig31	=	GameObject.FindWithTag ("Mig31").gameObject;
-		f15	=	GameObject.FindWithTag ("f15").gameObject;
-		f16	=	GameObject.FindWithTag ("F16").gameObject;
-		f18	=	GameObject.FindWithTag ("F18").gameObject;
-		u2		=	GameObject.FindWithTag ("U2").gameObject;
-		drone		=	GameObject.FindWithTag ("Drone").gameObject;
+		// FindWithTag returns null when no object has the tag, e.g. one already shot down; that
+		// field stays null and the rest are still set.
+		mig29	=	GameObject.FindWithTag ("Mig29");
+		mig31	=	GameObject.FindWithTag ("Mig31");
+		f15	=	GameObject.FindWithTag ("f15");
+		f16	=	GameObject.FindWithTag ("F16");
+		f18	=	GameObject.FindWithTag ("F18");
+		u2		=	GameObject.FindWithTag ("U2");
+		drone		=	GameObject.FindWithTag ("Drone");
 		
 		
-		mig29c	=	GameObject.FindWithTag ("MIG29C").gameObject;
-		f15c	=	GameObject.FindWithTag ("F15C").gameObject;
-		f16c	=	GameObject.FindWithTag ("F16C").gameObject;
-		f18c	=	GameObject.FindWithTag ("F18C").gameObject;
-		u2c		=	GameObject.FindWithTag ("U2C").gameObject;
-		mig31c	=	GameObject.FindWithTag ("MIG31C").gameObject;
+		mig29c	=	GameObject.FindWithTag ("MIG29C");
+		f15c	=	GameObject.FindWithTag ("F15C");
+		f16c	=	GameObject.FindWithTag ("F16C");
+		f18c	=	GameObject.FindWithTag ("F18C");
+		u2c		=	GameObject.FindWithTag ("U2C");
+		mig31c	=	GameObject.FindWithTag ("MIG31C");
 		
 		
 		xss=GetComponent<Transform>();

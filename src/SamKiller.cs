@@ -16,10 +16,11 @@ public class SamKiller : MonoBehaviour {
 	// Use this for initialization
 	void Awake () {
 		
-		 // FindWithTag returns null for a missing tag, so each of these tags must be present.
-		 Sam 		= GameObject.FindWithTag ("Sam").gameObject;
-		 Cruise 	= GameObject.FindWithTag ("Cruise").gameObject;
-		Cruise1 	= GameObject.FindWithTag ("Cruise1").gameObject;
+		 // FindWithTag returns null for a missing tag, e.g. a Sam already destroyed; the rest are
+		 // still set.
+		 Sam 		= GameObject.FindWithTag ("Sam");
+		 Cruise 	= GameObject.FindWithTag ("Cruise");
+		Cruise1 	= GameObject.FindWithTag ("Cruise1");
 		
 		xss=GetComponent<Transform>();
 		

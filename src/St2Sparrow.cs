@@ -13,14 +13,14 @@ public class St2Sparrow : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 	
-		// All seven tags must exist; a missing one makes FindWithTag return null and throw.
-		mig29	=	GameObject.FindWithTag ("Mig29").gameObject;
-		mig31	=	GameObject.FindWithTag ("Mig31").gameObject;
-		f15	=	GameObject.FindWithTag ("f15").gameObject;
-		f16	=	GameObject.FindWithTag ("F16").gameObject;
-		f18	=	GameObject.FindWithTag ("F18").gameObject;
-		u2		=	GameObject.FindWithTag ("U2").gameObject;
-		drone		=	GameObject.FindWithTag ("Drone").gameObject;
+		// A tag with no live object, e.g. one already shot down, leaves its field null.
+		mig29	=	GameObject.FindWithTag ("Mig29");
+		mig31	=	GameObject.FindWithTag ("Mig31");
+		f15	=	GameObject.FindWithTag ("f15");
+		f16	=	GameObject.FindWithTag ("F16");
+		f18	=	GameObject.FindWithTag ("F18");
+		u2		=	GameObject.FindWithTag ("U2");
+		drone		=	GameObject.FindWithTag ("Drone");
 		
 		xss=GetComponent<Transform>();
 	}

@@ -9,7 +9,7 @@ public class testing : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 	
-		mig31 = GameObject.FindWithTag ("Mig31").gameObject;
+		mig31 = GameObject.FindWithTag ("Mig31");
 		
 		xss = GetComponent<Transform>();
 	}

@@ -25,6 +25,13 @@ public class WeaponTests
 		Engine.Release("Fire1");
 		Assert.True(Play.Until(() => GameObject.FindWithTag("Drone") == null, 5));
 		Assert.NotNull(Play.Find("Explosion(Clone)"));
+
+		// Once the first burst is gone, a later one still finds the aircraft left.
+		Engine.Wait(3);
+		string aircraft = level == 1 ? "MIG29C" : "F18";
+		Play.Tap("Fire1");
+		Play.Move(aircraft, 0, 100, GameObject.FindWithTag("Player").transform.position.z + 60);
+		Assert.True(Play.Until(() => Play.Find(aircraft) == null, 3));
 	}
 
 	[Fact]
@@ -67,6 +74,9 @@ public class WeaponTests
 		Engine.Wait(8);
 		Play.Tap("Cheff");
 		Assert.True(Play.Until(() => GameObject.FindWithTag("Sam") == null, 7));
+		Play.Move("Cruise", 20, 100, GameObject.FindWithTag("Player").transform.position.z + 150);
+		Play.Tap("Cheff");
+		Assert.True(Play.Until(() => Play.Find("Cruise") == null, 7));
 
 		Play.Level(2);
 		Play.Move("Cruise", 20, 100, 150);

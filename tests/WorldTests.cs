@@ -48,6 +48,13 @@ public class WorldTests
 		Assert.True(Play.Until(() => GameObject.FindWithTag("Drone") == null, 5));
 		Engine.Frame();
 		Assert.Equal("Fighter Planes  " + (planes - 1), Play.Gui("Fighter Planes"));
+
+		// A level with no drone: the radar still finds the rest.
+		Engine.LoadLevel(level);
+		Play.Find("Drone").tag = "Untagged";
+		Engine.Frame();
+		Assert.Equal("Fighter Planes  " + (planes - 1), Play.Gui("Fighter Planes"));
+		Assert.Equal("Ground Targets  " + ground, Play.Gui("Ground Targets"));
 	}
 
 	[Fact]
