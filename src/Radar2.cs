@@ -130,6 +130,12 @@ public class Radar2 : MonoBehaviour{
 	// UPDATE FOR ALL THE BLIPS TO SHOW UP ON THE RADAR
 	void LateUpdate(){
 	
+		// Every reference follows the nearest live object of its tag, so a type stays counted and
+		// drawn while any object with that tag is left.
+		mig29=nearest(m9); mig31=nearest(m1); f15=nearest(f5); f16=nearest(f6); f18=nearest(f8); u2=nearest(u);
+		mig29c=nearest(m9c); mig31c=nearest(m1c); f15c=nearest(f5c); f16c=nearest(f6c); f18c=nearest(f8c); u2c=nearest(uc);
+		drone=nearest(d1); building3=nearest(b3); tank34=nearest(t4); tank85=nearest(t85); rocket1=nearest(r1); rocketlauncher1=nearest(rk1);
+	
 		// ADDON PACK
 		if(building3!=null && building3.activeSelf)
 		{
@@ -316,11 +322,19 @@ public class Radar2 : MonoBehaviour{
 	}
 	
 	
+	//The nearest live object with this tag, or null; each type's reference follows it
+	GameObject nearest(string tag){
+		GameObject near=null;
+		foreach(GameObject go in GameObject.FindGameObjectsWithTag(tag)){
+			if(near==null || Vector3.Distance(transform.position, go.transform.position)<Vector3.Distance(transform.position, near.transform.position))near=go;
+		}
+		return near;
+	}
+	
 	//Goes through and finds all the targets in the air. Draws blips for them.
 	void DrawBlipsFor(){
-	// Each type has one reference object, and its distance gates the whole tag group. If that one
-	// object is out of range or inactive, no object with that tag gets a blip, even ones that are
-	// close.
+	// Each type has one reference object, the nearest of its tag, and its distance gates the whole
+	// tag group.
 	if(drone!=null && drone.active && Vector3.Distance(transform.position, drone.transform.position)<150.1f)
 	{
 		// FindGameObjectsWithTag runs for every matching type on every OnGUI call, and OnGUI can

@@ -78,9 +78,9 @@ public class Radard : MonoBehaviour{
 	public float maxDist=400;//If a blip is more than this in front, left or right this distance it will not be drawn
 
 	/// <summary>
-	/// Only some references are looked up here. tank35, tank36, tank86, rocketlauncher2 and
-	/// rocketlauncher3 keep their inspector values, so while unassigned they count 0 and draw
-	/// nothing.
+	/// Only some references are looked up here; tank35, tank36, tank86, rocketlauncher2 and
+	/// rocketlauncher3 come from the inspector. Update then points every reference at the nearest
+	/// live object of its tag.
 	/// </summary>
 	void Start(){
 		
@@ -107,6 +107,12 @@ public class Radard : MonoBehaviour{
 		/// Any reference that is null or inactive counts as 0; each counter is at most 1 per type.
 		/// </summary>
 		void Update(){
+	
+		// Every reference follows the nearest live object of its tag, so a type stays counted and
+		// drawn while any object with that tag is left.
+		mig29=nearest(m9); mig31=nearest(m1); f15=nearest(f5); f16=nearest(f6); f18=nearest(f8); u2=nearest(u); drone=nearest(d1);
+		building1=nearest(b1); building3=nearest(b3); tank34=nearest(t4); tank35=nearest(t5); tank36=nearest(t6); tank85=nearest(t85);
+		tank86=nearest(t86); rocket1=nearest(r1); rocketlauncher1=nearest(rk1); rocketlauncher2=nearest(rk2); rocketlauncher3=nearest(rk3);
 	
 		if(building1!=null && building1.active)
 		{
@@ -277,6 +283,15 @@ public class Radard : MonoBehaviour{
 		
 	}
 	
+	
+	//The nearest live object with this tag, or null; each type's reference follows it
+	GameObject nearest(string tag){
+		GameObject near=null;
+		foreach(GameObject go in GameObject.FindGameObjectsWithTag(tag)){
+			if(near==null || Vector3.Distance(transform.position, go.transform.position)<Vector3.Distance(transform.position, near.transform.position))near=go;
+		}
+		return near;
+	}
 	
 	//Goes through and finds all the targets in the air. Draws blips for them.
 	void DrawBlipsFor(){

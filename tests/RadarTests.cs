@@ -31,6 +31,17 @@ public class RadarTests
 		Assert.Single(Blips("blip"));
 		Place("Drone", 0, 0, 160);
 		Assert.Empty(Blips("blip"));
+
+		// A second drone inside the gate opens it for the group, and keeps it counted once the
+		// first is gone.
+		new GameObject("Drone2") { tag = "Drone" };
+		Place("Drone2", 0, 0, 100);
+		Assert.Equal(2, Blips("blip").Count);
+		string planes = Play.Gui("Fighter Planes");
+		UnityEngine.Object.Destroy(Play.Find("Drone"));
+		Engine.Wait(0.1f);
+		Assert.Equal(planes, Play.Gui("Fighter Planes"));
+		Assert.Single(Blips("blip"));
 	}
 
 	[Theory]

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -49,10 +51,18 @@ public class WorldTests
 		Engine.Frame();
 		Assert.Equal("Fighter Planes  " + (planes - 1), Play.Gui("Fighter Planes"));
 
-		// A level with no drone: the radar still finds the rest.
-		Engine.LoadLevel(level);
-		Play.Find("Drone").tag = "Untagged";
-		Engine.Frame();
+		// A level with no drone: the radar starts with no error and still finds the rest.
+		TextWriter console = Console.Out;
+		var log = new StringWriter();
+		Console.SetOut(log);
+		try
+		{
+			Engine.LoadLevel(level);
+			Play.Find("Drone").tag = "Untagged";
+			Engine.Frame();
+		}
+		finally { Console.SetOut(console); }
+		Assert.DoesNotContain("Exception", log.ToString());
 		Assert.Equal("Fighter Planes  " + (planes - 1), Play.Gui("Fighter Planes"));
 		Assert.Equal("Ground Targets  " + ground, Play.Gui("Ground Targets"));
 	}
