@@ -18,9 +18,9 @@ public class testing : MonoBehaviour {
 	void Update () {
 		
 		// Acts only within 100.1 units and destroys the Mig31 once closer than 10.1 units.
-		if(Vector3.Distance(transform.position,mig31.transform.position) < 100.1f )
+		if(mig31 != null && Vector3.Distance(transform.position,mig31.transform.position) < 100.1f )
 		{
-			transform.LookAt (xss);	// Missile Tracking	
+			transform.LookAt (mig31.transform);	// Missile Tracking	
 			
 			if (Vector3.Distance (transform.position, mig31.transform.position) < 10.1f) {
 			

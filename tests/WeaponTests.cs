@@ -38,6 +38,9 @@ public class WeaponTests
 	public void AimAndTrapEachDestroyTheirAircraft()
 	{
 		Play.Level(2);
+		Transform trap = Play.Find("Trap").transform, mig31 = Play.Find("Mig31").transform;
+		float distance = Vector3.Distance(trap.position, mig31.position);
+		Assert.True(Vector3.Distance(trap.position + trap.forward * distance, mig31.position) < 0.1f);
 		Assert.True(Play.Until(() => GameObject.FindWithTag("Mig31") == null, 8));
 		Assert.True(Play.Until(() => GameObject.FindWithTag("U2") == null, 10));
 		Assert.NotNull(Play.Find("Explosion(Clone)"));
