@@ -100,6 +100,7 @@ public class Airtoground : MonoBehaviour
                 Destroyd(f18);
             if (target.Equals(u2))
                 Destroyd(u2);
+            Destroy(gameObject);
         }
     }
 

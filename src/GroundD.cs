@@ -52,13 +52,13 @@ public class GroundD : MonoBehaviour {
 		}
 		transform.LookAt(xss);
 		transform.Translate(Vector3.forward *70.1f* Time.deltaTime);
-		// Within 10.1 units counts as a hit; the destroyed target reads as null from the next
-		// frame, stopping repeat hits.
+		// Within 10.1 units counts as a hit; the target and this missile are destroyed.
 		if(target != null && Vector3.Distance(transform.position, target.transform.position) < 10.1f) {
           exp=Instantiate(explosionPrefab, transform.position, Quaternion.identity) as GameObject;
           Destroy(target.gameObject);           
           // The explosion object removes itself after 7 seconds.
           Destroy(exp,7f);   		
+          Destroy(gameObject);
 		}
 	}
 	

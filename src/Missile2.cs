@@ -44,12 +44,13 @@ public class Missile2 : MonoBehaviour {
 		}
 		transform.LookAt(xss);
 		transform.Translate(Vector3.forward *70.1f* Time.deltaTime);
-		// A hit within 10.1 units destroys the target and spawns an explosion removed after 5
-		// seconds.
+		// A hit within 10.1 units destroys the target and this missile and spawns an explosion
+		// removed after 5 seconds.
 		if(target != null && Vector3.Distance(transform.position, target.transform.position) < 10.1f) {
           exp=Instantiate(explosionPrefab, transform.position, Quaternion.identity) as GameObject;
           Destroy(target.gameObject);           
           Destroy(exp,5f);   		
+          Destroy(gameObject);
 		}
 	}
 	/// <summary>

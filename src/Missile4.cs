@@ -50,6 +50,7 @@ public class Missile4 : MonoBehaviour {
           exp=Instantiate(explosionPrefab, transform.position, Quaternion.identity) as GameObject;
           Destroy(target.gameObject);           
           Destroy(exp,6f);   		
+          Destroy(gameObject);
 		}
 	}
 	/// <summary>

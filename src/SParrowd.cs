@@ -122,14 +122,14 @@ public class SParrowd : MonoBehaviour {
 		transform.Translate(Vector3.forward * 70.1f * Time.deltaTime); 
 		
 		
-		// Within 10.1 units the target is destroyed; target then reads as null, so the test stops
-		// on later frames.
+		// Within 10.1 units the target and this missile are destroyed.
 		if ((target != null) && (Vector3.Distance (transform.position, target.transform.position) < 10.1f)) {
 		
 			exp = Instantiate(explosionPrefab, transform.position, Quaternion.identity) as GameObject;
 			Destroy (target.gameObject);
 			
 			Destroy(exp,5);
+			Destroy(gameObject);
 			
 		}
 		

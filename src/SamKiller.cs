@@ -73,6 +73,7 @@ public class SamKiller : MonoBehaviour {
 				exp = Instantiate(explosionPrefab, transform.position, Quaternion.identity) as GameObject;
 				Destroy (target.gameObject);
 				Destroy(exp,2);
+				Destroy(gameObject);
 				
 			}
 

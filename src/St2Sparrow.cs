@@ -86,6 +86,7 @@ public class St2Sparrow : MonoBehaviour {
 			Destroy (target.gameObject);
 			
 			Destroy(exp,3);
+			Destroy(gameObject);
 			
 		}
 		

@@ -87,6 +87,8 @@ public class PlayerTests
 	public void WeaponsSpawnPushedClonesThatLastTheirLifetimes(int level, string air, float airLife, string ground, float groundLife)
 	{
 		Play.Level(level);
+		// Far from every target, so that nothing is hit before the lifetimes end.
+		Play.Move("F14", 0, 100, -2000);
 		Engine.Press("Fire1");
 		Engine.Press("Fire2");
 		Engine.Press("Cheff");

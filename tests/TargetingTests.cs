@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>Missile targeting rules: last candidate in range wins, nothing in range keeps the
-/// target, far-target fallback, destroyed targets read as null.</summary>
+/// target, far-target fallback, a hit removes the target and the missile.</summary>
 public class TargetingTests
 {
 	static GameObject Target(string missile)
@@ -47,7 +47,7 @@ public class TargetingTests
 		Play.Find(last).transform.position = m.position + m.forward * 5;
 		Engine.Wait(0.1f);
 		Assert.Null(Play.Find(last));
-		Assert.True(Target(missile) == null);
+		Assert.Null(Play.Find(missile));
 		Engine.Wait(0.5f);
 		Assert.Equal(explosions + 1, Explosions());
 	}
