@@ -114,8 +114,8 @@ public class ControlsF14 : MonoBehaviour
             // Spawns 1.4 units along world x with no rotation; the force still follows the jet's
             // up axis.
             left_w = Instantiate(left_1, new Vector3(xes.position.x + 1.4f, xes.position.y, xes.position.z), Quaternion.identity) as GameObject;
-            // Force × deltaTime is one small push, e.g. 500 × 0.0167 ≈ 8.3.
-            left_w.rigidbody.AddForce(xes.up * 500.0f * Time.deltaTime);
+            // One push at launch, the same at any frame rate.
+            left_w.rigidbody.AddForce(xes.up * 500.0f);
             Destroy(left_w, 4);
         }
 
@@ -124,7 +124,7 @@ public class ControlsF14 : MonoBehaviour
             temp = xes.position.x;
             temp = temp + d;
             right_w = Instantiate(right_1, new Vector3(xes.position.x + 1.4f, xes.position.y, xes.position.z), Quaternion.identity) as GameObject;
-            right_w.rigidbody.AddForce(xes.up * 800.0f * Time.deltaTime);
+            right_w.rigidbody.AddForce(xes.up * 800.0f);
             Destroy(right_w, 5);
         }
 
@@ -133,7 +133,7 @@ public class ControlsF14 : MonoBehaviour
             temp = xes.position.x;
             temp = temp + d;
             cheff_w = Instantiate(cheff_1, new Vector3(xes.position.x, xes.position.y - 0.04f, xes.position.z), Quaternion.identity) as GameObject;
-            cheff_w.rigidbody.AddForce(xes.forward * 10.0f * Time.deltaTime);
+            cheff_w.rigidbody.AddForce(xes.forward * 10.0f);
             Destroy(cheff_w, 7);
         }
     }

@@ -190,8 +190,8 @@ public class Realobjects : MonoBehaviour {
 			left_w = Instantiate(left_1,new Vector3 (xes.position.x+1.4f,xes.position.y,xes.position.z),Quaternion.identity) as GameObject;
 			
 			
-			// The force is scaled by deltaTime, so launch strength drops as the frame rate rises.
-			left_w.rigidbody.AddForce(xes.up * 500 * Time.deltaTime);
+			// One push at launch, the same at any frame rate.
+			left_w.rigidbody.AddForce(xes.up * 500);
 			
 			Destroy(left_w,5);
 			
@@ -207,7 +207,7 @@ public class Realobjects : MonoBehaviour {
 			right_w = Instantiate(right_1,new Vector3 (xes.position.x+1.4f,xes.position.y,xes.position.z),Quaternion.identity) as GameObject;
 			
 			
-			right_w.rigidbody.AddForce(xes.up * 800 * Time.deltaTime);
+			right_w.rigidbody.AddForce(xes.up * 800);
 			
 			Destroy(right_w,7);
 			
@@ -222,7 +222,7 @@ public class Realobjects : MonoBehaviour {
 			
 			cheff_w = Instantiate(cheff_1,new Vector3 (xes.position.x,xes.position.y-0.04f,xes.position.z),Quaternion.identity) as GameObject;
 			
-			cheff_w.rigidbody.AddForce(xes.forward * 10 * Time.deltaTime);
+			cheff_w.rigidbody.AddForce(xes.forward * 10);
 			
 			Destroy(cheff_w,7);
 			

@@ -99,15 +99,15 @@ public class PlayerTests
 		Engine.Frame();
 		Assert.NotNull(Play.Find(air + "(Clone)"));
 		Assert.NotNull(Play.Find(ground + "(Clone)"));
-		Transform cheff = Play.Find("Cheff(Clone)").transform;
-		float z = cheff.position.z;
+		Transform cheff = Play.Find("Cheff(Clone)").transform, missile = Play.Find(air + "(Clone)").transform;
+		float z = cheff.position.z, y = missile.position.y;
 		var gone = new Dictionary<string, float>();
 		for (int frame = 2; frame <= 8 * 60; frame++)
 		{
 			Engine.Frame();
 			foreach (string name in new[] { air, ground, "Cheff" })
 				if (!gone.ContainsKey(name) && Play.Find(name + "(Clone)") == null) gone[name] = frame / 60f;
-			if (frame == 60) Assert.True(cheff.position.z > z);
+			if (frame == 60) Assert.True(cheff.position.z > z + 0.1f && missile.position.y > y + 5);
 		}
 		Assert.InRange(gone[air], airLife - 0.02f, airLife + 0.02f);
 		Assert.InRange(gone[ground], groundLife - 0.02f, groundLife + 0.02f);
