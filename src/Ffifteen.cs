@@ -28,9 +28,7 @@ public class Ffifteen : MonoBehaviour
         if (x31.position.z < 2200.1f && x31.position.z > 100)
         {
             direction1 += 10.1f;
-            // x_axis stays 0 unless set nonzero; then it is scaled by direction1 × deltaTime each
-            // frame here.
-            x_axis = x_axis * direction1 * Time.deltaTime;
+            // x_axis, 0 unless set in the inspector, is the turn here in degrees a second.
             x31.RotateAround(x31.position, x31.right, x_axis * Time.deltaTime);
         }
         else if (x31.position.y < 400.1f && x31.position.y > 15.1f)

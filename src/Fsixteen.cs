@@ -20,9 +20,8 @@ public class Fsixteen : MonoBehaviour {
 			// direction1 grows every frame in this band, on top of the 1.1 added at the end of
 			// Update.
 			direction1 += 10.1f;
-			// x_axis is multiplied by itself each frame, so if it starts at 0 it stays 0 and these
+			// x_axis, 0 unless set in the inspector, is the turn in degrees a second; at 0 these
 			// RotateAround calls turn nothing.
-			x_axis = x_axis * direction1 *Time.deltaTime;
 			x31.RotateAround(x31.position, x31.up, x_axis* Time.deltaTime);
 			
 		}

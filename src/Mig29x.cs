@@ -17,8 +17,7 @@ public class Mig29x : MonoBehaviour {
 		float chance = Random.Range(1,1000);
 		if( x31.position.z< 1600.1f && x31.position.z >20.1f ){
 			direction1 += 10.1f;
-			// Self-multiplying x_axis stays 0 when it starts at 0.
-			x_axis = x_axis * direction1 *Time.deltaTime;
+			// x_axis, 0 unless set in the inspector, is the turn here in degrees a second.
 			x31.RotateAround(x31.position, x31.up, x_axis* Time.deltaTime);
 			
 		}

@@ -17,8 +17,7 @@ public class Mig31movement : MonoBehaviour {
 		float chance = Random.Range(1,100);
 		if( x31.position.z< 1800.1f && x31.position.z >100.1f ){
 			direction1 += 10.1f;
-			// A zero x_axis stays zero, leaving the turn angle 0.
-			x_axis = x_axis * direction1 *Time.deltaTime;
+			// x_axis, 0 unless set in the inspector, is the turn here in degrees a second.
 			x31.RotateAround(x31.position, x31.up, x_axis* Time.deltaTime);
 		}
 		else if (x31.position.y <800.1f && x31.position.y >100.1f){

@@ -35,9 +35,7 @@ public class U2 : MonoBehaviour {
 		 
 			direction1 += 10.1f;
 			{
-			  // x_axis starts at 0 and is only ever multiplied, so it stays 0 unless set in the
-			  // Inspector.
-			  x_axis = x_axis * direction1 * Time.deltaTime; 
+			  // x_axis, 0 unless set in the Inspector, is the turn here in degrees a second.
 			
 			  x31.RotateAround(x31.position, x31.up, x_axis * Time.deltaTime);
 			}

@@ -25,6 +25,12 @@ public class EnemyTests
 			Assert.True(Play.Until(() => Play.Find("MIG31C") == null, 3));
 			Assert.Null(Play.Find("Respawn"));
 			Assert.Contains("Collision function in mig31", log.ToString());
+
+			// A turn rate set in the inspector turns the U2 steadily inside its z band.
+			Play.Level(1);
+			Play.Find("U2").GetComponent<U2>().x_axis = 10;
+			Engine.Wait(2);
+			Assert.InRange(Play.Find("U2").transform.eulerAngles.y, 19, 21);
 		}
 		finally { Console.SetOut(console); }
 	}
