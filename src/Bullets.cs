@@ -17,7 +17,7 @@ public class Bullets : MonoBehaviour
     private void Update()
     {
         // Within 3.1 units of the player, spawns an explosion and reloads scene index 0.
-        if (Vector3.Distance(transform.position, target.transform.position) < 3.1f)
+        if (target != null && Vector3.Distance(transform.position, target.transform.position) < 3.1f)
         {
             exp = Instantiate(explosionPrefab, transform.position, Quaternion.identity) as GameObject;
             Destroy(exp, 2);

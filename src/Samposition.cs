@@ -35,7 +35,7 @@ public class Samposition : MonoBehaviour {
 		
 		transform.Translate(Vector3.forward * 50.1f * Time.deltaTime);
 		
-		if (Vector3.Distance (transform.position, target.position) < 10.1f) {
+		if (target && Vector3.Distance (transform.position, target.position) < 10.1f) {
 		
 			
 			exp = Instantiate(explosionPrefab, transform.position, Quaternion.identity) as GameObject;

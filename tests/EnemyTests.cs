@@ -66,5 +66,21 @@ public class EnemyTests
 		Play.Level(2);
 		Play.Move("Cruise1", 0, 50, -150);
 		Assert.True(Play.Until(() => Engine.Level == 1, 20));
+
+		// Once the Tower has removed the F14, a SAM or bullet reaching where it was loads nothing.
+		foreach (string clone in new[] { "SamMissile(Clone)", "Bullet(Clone)" })
+		{
+			Play.Level(1);
+			Assert.True(Play.Until(() =>
+			{
+				Play.Move("F14", 300, 420, 1100);
+				return Play.Find(clone) != null;
+			}, 20));
+			Play.Move("F14", -200, 100, 489);
+			Engine.Wait(0.1f);
+			Play.Move(clone, -200, 100, 489);
+			Engine.Wait(0.1f);
+			Assert.Equal(1, Engine.Level);
+		}
 	}
 }
