@@ -85,7 +85,7 @@ public class Radar2 : MonoBehaviour{
 
 	/// <summary>
 	/// A tag that no object in the scene carries leaves its field null; the fields after it are
-	/// still set.
+	/// still set. LateUpdate then points each at the nearest live object of its tag.
 	/// </summary>
 	void Start(){ // STARTUP ROUTINE
 	
