@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -9,10 +8,7 @@ public class EnemyTests
 	[Fact]
 	public void JetsFlyTheirPatrolsAndMig31DiesWithRespawn()
 	{
-		TextWriter console = Console.Out;
-		var log = new StringWriter();
-		Console.SetOut(log);
-		try
+		string log = Play.Log(() =>
 		{
 			Play.Level(1);
 			string[] jets = { "Mig29", "Mig31", "f15", "F16", "F18", "U2", "MIG29C", "MIG31C", "F15C", "F16C", "F18C", "U2C" };
@@ -24,15 +20,14 @@ public class EnemyTests
 
 			Assert.True(Play.Until(() => Play.Find("MIG31C") == null, 3));
 			Assert.Null(Play.Find("Respawn"));
-			Assert.Contains("Collision function in mig31", log.ToString());
 
 			// A turn rate set in the inspector turns the U2 steadily inside its z band.
 			Play.Level(1);
 			Play.Find("U2").GetComponent<U2>().x_axis = 10;
 			Engine.Wait(2);
 			Assert.InRange(Play.Find("U2").transform.eulerAngles.y, 19, 21);
-		}
-		finally { Console.SetOut(console); }
+		});
+		Assert.Contains("Collision function in mig31", log);
 	}
 
 	[Fact]

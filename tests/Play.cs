@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using UnityEngine;
 
 /// <summary>Starts the example's levels as the game's start does and drives them as a user does.</summary>
@@ -50,5 +51,16 @@ static class Play
 			if (condition()) return true;
 		}
 		return false;
+	}
+
+	/// <summary>What is written to the console while the action runs.</summary>
+	public static string Log(Action action)
+	{
+		TextWriter console = Console.Out;
+		var log = new StringWriter();
+		Console.SetOut(log);
+		try { action(); }
+		finally { Console.SetOut(console); }
+		return log.ToString();
 	}
 }

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -52,17 +50,13 @@ public class WorldTests
 		Assert.Equal("Fighter Planes  " + (planes - 1), Play.Gui("Fighter Planes"));
 
 		// A level with no drone: the radar starts with no error and still finds the rest.
-		TextWriter console = Console.Out;
-		var log = new StringWriter();
-		Console.SetOut(log);
-		try
+		string log = Play.Log(() =>
 		{
 			Engine.LoadLevel(level);
 			Play.Find("Drone").tag = "Untagged";
 			Engine.Frame();
-		}
-		finally { Console.SetOut(console); }
-		Assert.DoesNotContain("Exception", log.ToString());
+		});
+		Assert.DoesNotContain("Exception", log);
 		Assert.Equal("Fighter Planes  " + (planes - 1), Play.Gui("Fighter Planes"));
 		Assert.Equal("Ground Targets  " + ground, Play.Gui("Ground Targets"));
 	}
