@@ -62,17 +62,17 @@ public class Airtoground : MonoBehaviour
             // Takes aircraft farther than 1500.1 units. Later lines override earlier ones, so u2
             // wins if several qualify. If none qualify, target keeps its previous value.
             default:
-                if (Alived(mig29) && Distanc2d(mig29)) target = mig29;
-                if (Alived(mig31) && Distanc2d(mig31)) target = mig31;
-                if (Alived(f15) && Distanc2d(f15)) target = f15;
-                if (Alived(f16) && Distanc2d(f16)) target = f16;
-                if (Alived(f18) && Distanc2d(f18)) target = f18;
-                if (Alived(u2) && Distanc2d(u2)) target = u2;
+                if (IsAlive(mig29) && IsFar(mig29)) target = mig29;
+                if (IsAlive(mig31) && IsFar(mig31)) target = mig31;
+                if (IsAlive(f15) && IsFar(f15)) target = f15;
+                if (IsAlive(f16) && IsFar(f16)) target = f16;
+                if (IsAlive(f18) && IsFar(f18)) target = f18;
+                if (IsAlive(u2) && IsFar(u2)) target = u2;
                 break;
         }
 
         // Rotate missile towards target
-        if (target != null && isAlive() && target.activeSelf)
+        if (target != null && InTurnRange() && target.activeSelf)
         {
             // Turning starts only within 1030.1 units. Slerp at 2.1 × deltaTime covers about 3.5%
             // of the remaining angle per frame at 60 fps.
@@ -83,23 +83,24 @@ public class Airtoground : MonoBehaviour
         transform.LookAt(xss);
         // 70.1 units per second along the current facing, whether or not a target is set.
         transform.Translate(Vector3.forward * 70.1f * Time.deltaTime);
-        // Alived runs first so that target is non-null before its transform is read.
-        if (Alived(target) && target.activeSelf && Vector3.Distance(transform.position, target.transform.position) < 10.1f)
+        // IsAlive runs first so that target is non-null before its transform is read.
+        if (IsAlive(target) && target.activeSelf && Vector3.Distance(transform.position, target.transform.position) < 10.1f)
         {
             exp = Instantiate(explosionPrefab, transform.position, Quaternion.identity) as GameObject;
-            // The explosion is spawned before Destroyd runs, so Destroyd can schedule its removal.
+            // The explosion is spawned before DestroyAircraft runs, so DestroyAircraft can
+            // schedule its removal.
             if (target.Equals(mig29))
-                Destroyd(mig29);
+                DestroyAircraft(mig29);
             if (target.Equals(mig31))
-                Destroyd(mig31);
+                DestroyAircraft(mig31);
             if (target.Equals(f15))
-                Destroyd(f15);
+                DestroyAircraft(f15);
             if (target.Equals(f16))
-                Destroyd(f16);
+                DestroyAircraft(f16);
             if (target.Equals(f18))
-                Destroyd(f18);
+                DestroyAircraft(f18);
             if (target.Equals(u2))
-                Destroyd(u2);
+                DestroyAircraft(u2);
             Destroy(gameObject);
         }
     }
@@ -107,33 +108,33 @@ public class Airtoground : MonoBehaviour
     /// <summary>
     /// Removes the hit aircraft; the explosion stored in exp lives for 5 seconds.
     /// </summary>
-    private void Destroyd(GameObject destroyed)
+    private void DestroyAircraft(GameObject aircraft)
     {
-        Destroy(destroyed.rigidbody);
-        Destroy(destroyed.renderer);
-        Destroy(destroyed.gameObject);
+        Destroy(aircraft.rigidbody);
+        Destroy(aircraft.renderer);
+        Destroy(aircraft.gameObject);
         Destroy(exp, 5);
     }
 
-    private bool isAlive()
+    private bool InTurnRange()
     {
-        var checkAlive = false;
+        var inRange = false;
         // Reads target.transform, so callers must check target for null first.
         if (Vector3.Distance(transform.position, target.transform.position) < 1030.1f)
         {
-            checkAlive = true;
+            inRange = true;
         }
         else
         {
-            checkAlive = false;
+            inRange = false;
         }
-        return checkAlive;
+        return inRange;
     }
 
-    private bool Alived(GameObject game)
+    private bool IsAlive(GameObject aircraft)
     {
         var checkAlive = false;
-        if (game != null && game.activeSelf)
+        if (aircraft != null && aircraft.activeSelf)
         {
             checkAlive = true;
         }
@@ -144,10 +145,10 @@ public class Airtoground : MonoBehaviour
         return checkAlive;
     }
 
-    private bool Distanc2d(GameObject gamed)
+    private bool IsFar(GameObject aircraft)
     {
         var checkDist = false;
-        if (Vector3.Distance(transform.position, gamed.transform.position) > 1500.1)
+        if (Vector3.Distance(transform.position, aircraft.transform.position) > 1500.1)
         {
             checkDist = true;
         }
@@ -158,10 +159,10 @@ public class Airtoground : MonoBehaviour
         return checkDist;
     }
 
-    private bool Distancd(GameObject gamed)
+    private bool IsNear(GameObject aircraft)
     {
         var checkDist = false;
-        if (Vector3.Distance(transform.position, gamed.transform.position) < 120.1f)
+        if (Vector3.Distance(transform.position, aircraft.transform.position) < 120.1f)
         {
             checkDist = true;
         }
@@ -178,13 +179,13 @@ public class Airtoground : MonoBehaviour
     /// </summary>
     private int RadarGuidance()
     {
-        var targetRadar1 = 0;
-        if (Alived(mig31) && Distancd(mig31)) targetRadar1 = 5;
-        if (Alived(mig29) && Distancd(mig29)) targetRadar1 = 1;
-        if (Alived(f16) && Distancd(f16)) targetRadar1 = 2;
-        if (Alived(u2) && Distancd(u2)) targetRadar1 = 3;
-        if (Alived(f18) && Distancd(f18)) targetRadar1 = 4;
-        if (Alived(f15) && Distancd(f15)) targetRadar1 = 6;
-        return targetRadar1;
+        var choice = 0;
+        if (IsAlive(mig31) && IsNear(mig31)) choice = 5;
+        if (IsAlive(mig29) && IsNear(mig29)) choice = 1;
+        if (IsAlive(f16) && IsNear(f16)) choice = 2;
+        if (IsAlive(u2) && IsNear(u2)) choice = 3;
+        if (IsAlive(f18) && IsNear(f18)) choice = 4;
+        if (IsAlive(f15) && IsNear(f15)) choice = 6;
+        return choice;
     }
 }
