@@ -44,7 +44,7 @@ public class GroundD : MonoBehaviour {
 		}
 		// The turn only happens while the target is within 1030.1 units; the missile still flies
 		// forward otherwise.
-		if( target != null && isAlive() && target.active){
+		if( target != null && InTurnRange() && target.active){
 			var rotation = Quaternion.LookRotation(target.transform.position - transform.position, Vector3.up);
 			// A Slerp factor of deltaTime*2.1 turns part of the way per frame, e.g. 0.035 at 60
 			// fps.
@@ -65,14 +65,14 @@ public class GroundD : MonoBehaviour {
 	/// <summary>
 	/// Assumes target is not null; Update checks that before calling.
 	/// </summary>
-	bool isAlive(){
-		bool vale=false;
+	bool InTurnRange(){
+		bool inRange=false;
 		if( Vector3.Distance(transform.position,target.transform.position) <1030.1f ){
-			vale = true;
+			inRange = true;
 		}else{
-			vale = false;
+			inRange = false;
 		}
-		return vale;
+		return inRange;
 	}
 	
 	/// <summary>
@@ -80,25 +80,25 @@ public class GroundD : MonoBehaviour {
 	/// not the nearest. Ranges differ per candidate, e.g. 300.1 for f18 but 520.1 for u2.
 	/// </summary>
 	int RadarGuidance(){
-		int vale = 0 ;
+		int choice = 0 ;
 		if( mig29 != null && mig29.activeSelf && Vector3.Distance(transform.position, mig29.transform.position) < 500.1f){
-			vale = 1;
+			choice = 1;
 		}
 		if( f16 != null && f16.activeSelf && Vector3.Distance(transform.position, f16.transform.position) < 500.1f){
-			vale = 2;
+			choice = 2;
 		}
 		if( u2 != null && u2.activeSelf && Vector3.Distance(transform.position, u2.transform.position) < 520.1f){
-			vale = 3;
+			choice = 3;
 		}
 		if( f18 != null && f18.activeSelf && Vector3.Distance(transform.position, f18.transform.position) < 300.1f){
-			vale = 4;
+			choice = 4;
 		}
 		if( mig31 != null && mig31.activeSelf && Vector3.Distance(transform.position, mig31.transform.position) < 520.1f){
-			vale = 5;
+			choice = 5;
 		}
 		if( f15 != null && f15.activeSelf && Vector3.Distance(transform.position, f15.transform.position) < 500.1f){
-			vale = 6;
+			choice = 6;
 		}
-		return vale;
+		return choice;
 	}
 }

@@ -38,7 +38,7 @@ public class Missile2 : MonoBehaviour {
 			  	target =  rocketlauncher1;
 				break;
 		}
-		if( target != null && isAlive() && target.active){
+		if( target != null && InTurnRange() && target.active){
 			var rotation = Quaternion.LookRotation(target.transform.position - transform.position, Vector3.up);
 			transform.rotation = Quaternion.Slerp(transform.rotation, rotation, Time.deltaTime * 2.1f);
 		}
@@ -56,38 +56,38 @@ public class Missile2 : MonoBehaviour {
 	/// <summary>
 	/// Null and active checks come first, so this is callable with no target.
 	/// </summary>
-	bool isAlive(){
-		bool vale=false;
+	bool InTurnRange(){
+		bool inRange=false;
 		if(target != null && target.active){
 			if( Vector3.Distance(transform.position,target.transform.position) <1030.1f ){
-				vale = true;
+				inRange = true;
 			}
 		}else{
-			vale = false;
+			inRange = false;
 		}
-		return vale;
+		return inRange;
 	}
 	/// <summary>
 	/// Candidates later in the list override earlier ones when several are in range, e.g.
 	/// rocketlauncher1 at 500.1 beats building3 at 300.1.
 	/// </summary>
 	int RadarGuidance(){
-		int vale = 0 ;
+		int choice = 0 ;
 		if( building3 != null && building3.active && Vector3.Distance(transform.position, building3.transform.position) < 300.1f){
-			vale = 1;
+			choice = 1;
 		}
 		if( t34 != null && t34.active && Vector3.Distance(transform.position, t34.transform.position) < 520.1f){
-			vale = 2;
+			choice = 2;
 		}
 		if( t85 != null && t85.active && Vector3.Distance(transform.position, t85.transform.position) < 300.1f){
-			vale = 3;
+			choice = 3;
 		}
 		if( rocket1 != null && rocket1.active && Vector3.Distance(transform.position, rocket1.transform.position) < 500.1f){
-			vale = 4;
+			choice = 4;
 		}
 		if( rocketlauncher1 != null && rocketlauncher1.active && Vector3.Distance(transform.position, rocketlauncher1.transform.position) < 500.1f){
-			vale = 5;
+			choice = 5;
 		}
-		return vale;
+		return choice;
 	}
 }

@@ -39,7 +39,7 @@ public class Missile4 : MonoBehaviour {
 			  	target =  rocketlauncher1;
 				break;
 		}
-		if( target != null && isAlive() && target.active){
+		if( target != null && InTurnRange() && target.active){
 			var rotation = Quaternion.LookRotation(target.transform.position - transform.position, Vector3.up);
 			transform.rotation = Quaternion.Slerp(transform.rotation, rotation, Time.deltaTime * 2.1f);
 		}
@@ -56,40 +56,40 @@ public class Missile4 : MonoBehaviour {
 	/// <summary>
 	/// Called only after Update has checked target for null.
 	/// </summary>
-	bool isAlive(){
-		bool vale=false;
+	bool InTurnRange(){
+		bool inRange=false;
 		if( Vector3.Distance(transform.position,target.transform.position) <1030.1f ){
-			vale = true;
+			inRange = true;
 		}else{
-			vale = false;
+			inRange = false;
 		}
-		return vale;
+		return inRange;
 	}
 	/// <summary>
 	/// Order sets priority: the last candidate in range wins, building1 and building3 reach 500.1,
 	/// the rest 300.1 or 320.1.
 	/// </summary>
 	int RadarGuidance(){
-		int vale = 0 ;
+		int choice = 0 ;
 		if( building1 != null && building1.active && Vector3.Distance(transform.position, building1.transform.position) < 500.1f){
-			vale = 1;
+			choice = 1;
 		}
 		if( building3 != null && building3.active && Vector3.Distance(transform.position, building3.transform.position) < 500.1f){
-			vale = 2;
+			choice = 2;
 		}
 		if( t34 != null && t34.active && Vector3.Distance(transform.position, t34.transform.position) < 320.1f){
-			vale = 3;
+			choice = 3;
 		}
 		if( t85 != null && t85.active && Vector3.Distance(transform.position, t85.transform.position) < 300.1f){
-			vale = 4;
+			choice = 4;
 		}
 		if( rocket1 != null && rocket1.active && Vector3.Distance(transform.position, rocket1.transform.position) < 300.1f){
-			vale = 5;
+			choice = 5;
 		}
 		if( rocketlauncher1 != null && rocketlauncher1.active && Vector3.Distance(transform.position, rocketlauncher1.transform.position) < 300.1f){
-			vale = 6;
+			choice = 6;
 		}
 		
-		return vale;
+		return choice;
 	}
 }

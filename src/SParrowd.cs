@@ -106,7 +106,7 @@ public class SParrowd : MonoBehaviour {
 	
 	// Turns toward the target only within 1030.1 units; Slerp with deltaTime*2.1 eases in rather
 	// than snapping.
-	if ((target != null)&&(isAlive()) &&(target.active==true)) {
+	if ((target != null)&&(InTurnRange()) &&(target.active==true)) {
 	
 			Quaternion rot = Quaternion.LookRotation(target.transform.position - transform.position, Vector3.up);
 		 
@@ -136,7 +136,7 @@ public class SParrowd : MonoBehaviour {
 	
 	}
 	
-	private bool isAlive() {
+	private bool InTurnRange() {
 	
 		bool ret = false;
 			
@@ -156,42 +156,42 @@ public class SParrowd : MonoBehaviour {
 		/// </summary>
 		private int RadarGuidance() {
 		
-		int helicopter = 0;
+		int choice = 0;
 			
 			if (mig29 != null && mig29.activeSelf)
 				if (Vector3.Distance (transform.position, mig29.transform.position) < 100.1f) {
-					helicopter = 1;
+					choice = 1;
 				}
 				if (f16 != null && f16.activeSelf)
 					if (Vector3.Distance (transform.position, f16.transform.position) < 100.1f) {
-						helicopter = 2;
+						choice = 2;
 					}
 					
 					
 					if (u2 != null && u2.activeSelf)
 							if (Vector3.Distance (transform.position, u2.transform.position) < 120.1f) {
-								helicopter = 3;
+								choice = 3;
 							}
 							
 							if (f18 != null && f18.activeSelf)
 				if (Vector3.Distance (transform.position, f18.transform.position) < 100.1f) {
-					helicopter = 4;
+					choice = 4;
 				}
 				
 				if (mig31 != null && mig31.activeSelf)
 				if (Vector3.Distance (transform.position, mig31.transform.position) < 120.1f) {
-					helicopter = 5;
+					choice = 5;
 				}
 				
 				if (f15 != null && f15.activeSelf)
 				if (Vector3.Distance (transform.position, f15.transform.position) < 100.1f) {
-					helicopter = 6;
+					choice = 6;
 				}
 						
 						
 						if (drone != null && drone.activeSelf)
 							if (Vector3.Distance (transform.position, drone.transform.position) < 120.1f) {
-								helicopter = 7;
+								choice = 7;
 							}
 				
 				
@@ -200,37 +200,37 @@ public class SParrowd : MonoBehaviour {
 				
 				if (mig29c != null && mig29c.activeSelf)
 				if (Vector3.Distance (transform.position, mig29c.transform.position) < 120.1f) {
-					helicopter = 8;
+					choice = 8;
 				}
 				
 				
 				if (f15c != null && f15c.activeSelf)
 				if (Vector3.Distance (transform.position, f15c.transform.position) < 100.1f) {
-					helicopter = 9;
+					choice = 9;
 				}
 				
 				if (f16c != null && f16c.activeSelf)
 				if (Vector3.Distance (transform.position, f16c.transform.position) < 100.1f) {
-					helicopter = 10;
+					choice = 10;
 				}
 				
 				
 				if (f18c != null && f18c.activeSelf)
 				if (Vector3.Distance (transform.position, f18c.transform.position) < 120.1f) {
-					helicopter = 11;
+					choice = 11;
 				}
 				
 				if (u2c != null && u2c.activeSelf)
 				if (Vector3.Distance (transform.position, u2c.transform.position) < 120.1f) {
-					helicopter = 12;
+					choice = 12;
 				}
 				
 				if (mig31c != null && mig31c.activeSelf)
 				if (Vector3.Distance (transform.position, mig31c.transform.position) < 120.1f) {
-					helicopter = 13;
+					choice = 13;
 				}
 				
-			return helicopter;
+			return choice;
 			
 		}
 	

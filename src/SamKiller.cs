@@ -103,26 +103,26 @@ public class SamKiller : MonoBehaviour {
 		/// </summary>
 		private int RadarGuidance() {
 		
-		int samrocket = 0;
+		int choice = 0;
 			
 			if (Sam != null && Sam.active)
 				if (Vector3.Distance (transform.position, Sam.transform.position) < 200.1f) {
-					samrocket = 1;
+					choice = 1;
 				}
 				if (Cruise != null && Cruise.active)
 					if (Vector3.Distance (transform.position, Cruise.transform.position) < 220.1f) {
-						samrocket = 2;
+						choice = 2;
 					}
 					
 					
 					if (Cruise1 != null && Cruise1.active)
 							if (Vector3.Distance (transform.position, Cruise1.transform.position) < 220.1f) {
-								samrocket = 3;
+								choice = 3;
 							}
 			
 			
 			
-			return samrocket;
+			return choice;
 			
 		}
 	

@@ -64,7 +64,7 @@ public class St2Sparrow : MonoBehaviour {
 	
 	
 	// Turning happens only within 1030.1 units of an active target.
-	if ((target != null)&&(isAlive()) &&(target.active==true)) {
+	if ((target != null)&&(InTurnRange()) &&(target.active==true)) {
 	
 			Quaternion rot = Quaternion.LookRotation(target.transform.position - transform.position, Vector3.up);
 		 
@@ -93,7 +93,7 @@ public class St2Sparrow : MonoBehaviour {
 	
 	}
 	
-	private bool isAlive() {
+	private bool InTurnRange() {
 	
 		bool ret = false;
 			
@@ -113,47 +113,47 @@ public class St2Sparrow : MonoBehaviour {
 		/// </summary>
 		private int RadarGuidance() {
 		
-		int helicopter = 0;
+		int choice = 0;
 			
 			if (mig29 != null && mig29.activeSelf)
 				if (Vector3.Distance (transform.position, mig29.transform.position) < 100.1f) {
-					helicopter = 1;
+					choice = 1;
 				}
 				if (f16 != null && f16.activeSelf)
 					if (Vector3.Distance (transform.position, f16.transform.position) < 100.1f) {
-						helicopter = 2;
+						choice = 2;
 					}
 					
 					
 					if (u2 != null && u2.activeSelf)
 							if (Vector3.Distance (transform.position, u2.transform.position) < 120.1f) {
-								helicopter = 3;
+								choice = 3;
 							}
 							
 							if (f18 != null && f18.activeSelf)
 				if (Vector3.Distance (transform.position, f18.transform.position) < 100.1f) {
-					helicopter = 4;
+					choice = 4;
 				}
 				
 				if (mig31 != null && mig31.activeSelf)
 				if (Vector3.Distance (transform.position, mig31.transform.position) < 120.1f) {
-					helicopter = 5;
+					choice = 5;
 				}
 				
 				if (f15 != null && f15.activeSelf)
 				if (Vector3.Distance (transform.position, f15.transform.position) < 100.1f) {
-					helicopter = 6;
+					choice = 6;
 				}
 						
 						
 						if (drone != null && drone.activeSelf)
 							if (Vector3.Distance (transform.position, drone.transform.position) < 120.1f) {
-								helicopter = 7;
+								choice = 7;
 							}
 				
 				
 			
-			return helicopter;
+			return choice;
 			
 		}
 	
