@@ -36,8 +36,8 @@ public class ControlsF14 : MonoBehaviour
     private void Update()
     {
         // Movement runs before firing, so weapons spawn from this frame's position.
-        HelliMovements();
-        HelliFiring();
+        Fly();
+        Fire();
     }
 
     private void OnGUI()
@@ -59,7 +59,7 @@ public class ControlsF14 : MonoBehaviour
         GUI.Button(new Rect(Screen.width - 450, Screen.height / 8 - 40, 130, 40), "SAM Hit # ");
     }
 
-    private void HelliMovements()
+    private void Fly()
     {
         if (button_Left.button_Touch)
         {
@@ -104,7 +104,7 @@ public class ControlsF14 : MonoBehaviour
         xes.Translate(Vector3.forward * speed * Time.deltaTime);
     }
 
-    private void HelliFiring()
+    private void Fire()
     {
         // Fires every frame while held; each prefab needs a Rigidbody.
         if (button_Fire1.button_Touch)

@@ -49,8 +49,8 @@ public class Realobjects : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-		HelliMovements ();
-		HelliFiring ();
+		Fly ();
+		Fire ();
 		
 		// Counts every frame spent within 10.1 units of the Sam, so one close pass adds many hits,
 		// not one.
@@ -108,7 +108,7 @@ public class Realobjects : MonoBehaviour {
 	
 	
 	
-	void HelliMovements(){
+	void Fly(){
 		
 		
 		
@@ -176,7 +176,7 @@ public class Realobjects : MonoBehaviour {
 	}
 	
 	
-	void HelliFiring(){
+	void Fire(){
 		
 		if (button_Fire1.button_Touch) {
 		
