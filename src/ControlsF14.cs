@@ -20,12 +20,10 @@ public class ControlsF14 : MonoBehaviour
     public GameObject right_w;
     public GameObject cheff_1;
     public GameObject cheff_w;
-    private float temp;
     private float x_axis;
     private float y_axis;
     public float speed = 20.4f;
     public float planeSpeed = 1000.1f;
-    private float d = 0.1f;
 
     private void Start()
     {
@@ -109,8 +107,6 @@ public class ControlsF14 : MonoBehaviour
         // Fires every frame while held; each prefab needs a Rigidbody.
         if (button_Fire1.button_Touch)
         {
-            temp = xes.position.x;
-            temp = temp + d;
             // Spawns 1.4 units along world x with no rotation; the force still follows the jet's
             // up axis.
             left_w = Instantiate(left_1, new Vector3(xes.position.x + 1.4f, xes.position.y, xes.position.z), Quaternion.identity) as GameObject;
@@ -121,8 +117,6 @@ public class ControlsF14 : MonoBehaviour
 
         if (button_Fire2.button_Touch)
         {
-            temp = xes.position.x;
-            temp = temp + d;
             right_w = Instantiate(right_1, new Vector3(xes.position.x + 1.4f, xes.position.y, xes.position.z), Quaternion.identity) as GameObject;
             right_w.rigidbody.AddForce(xes.up * 800.0f);
             Destroy(right_w, 5);
@@ -130,8 +124,6 @@ public class ControlsF14 : MonoBehaviour
 
         if (button_Cheff.button_Touch)
         {
-            temp = xes.position.x;
-            temp = temp + d;
             cheff_w = Instantiate(cheff_1, new Vector3(xes.position.x, xes.position.y - 0.04f, xes.position.z), Quaternion.identity) as GameObject;
             cheff_w.rigidbody.AddForce(xes.forward * 10.0f);
             Destroy(cheff_w, 7);

@@ -17,12 +17,10 @@ public class Realobjects : MonoBehaviour {
 	
 	public Transform xes;
 	
-	float temp;
-	
 	public float speed = 20.4f;
 	public float planeSpeed = 1000.1f;
 	
-	float x_axis,y_axis,d=0.1f;
+	float x_axis,y_axis;
 	public float rotates;
 	public Vector3 directions;
 	
@@ -180,11 +178,6 @@ public class Realobjects : MonoBehaviour {
 		
 		if (button_Fire1.button_Touch) {
 		
-			temp = xes.position.x;
-			
-			temp = temp+d;
-			
-			
 			// Each held fire button spawns a projectile every frame it stays down, each destroyed
 			// after its lifetime.
 			left_w = Instantiate(left_1,new Vector3 (xes.position.x+1.4f,xes.position.y,xes.position.z),Quaternion.identity) as GameObject;
@@ -199,11 +192,6 @@ public class Realobjects : MonoBehaviour {
 		
 		if (button_Fire2.button_Touch) {
 		
-			temp = xes.position.x;
-			
-			temp = temp+d;
-			
-			
 			right_w = Instantiate(right_1,new Vector3 (xes.position.x+1.4f,xes.position.y,xes.position.z),Quaternion.identity) as GameObject;
 			
 			
@@ -215,11 +203,6 @@ public class Realobjects : MonoBehaviour {
 		
 		if (button_Cheff.button_Touch) {
 		
-			temp = xes.position.x;
-			
-			temp = temp+d;
-			
-			
 			cheff_w = Instantiate(cheff_1,new Vector3 (xes.position.x,xes.position.y-0.04f,xes.position.z),Quaternion.identity) as GameObject;
 			
 			cheff_w.rigidbody.AddForce(xes.forward * 10);
