@@ -63,7 +63,7 @@ public class CruiseGuidance : MonoBehaviour
         }
         else
         {
-            var randomx = UnityEngine.Random.Range(1, 1000);
+            var chance = UnityEngine.Random.Range(1, 1000);
             if (x31.position.z < 1440.1f && x31.position.z > -100)
             {
                 direction1 += 10.1f;
@@ -87,7 +87,7 @@ public class CruiseGuidance : MonoBehaviour
             // is exclusive.
             if (x31.position.x < -500.1f)
             {
-                if (randomx == 30)
+                if (chance == 30)
                     x31.Rotate(transform.TransformDirection(Vector3.left));
                 else
                 {
@@ -97,7 +97,7 @@ public class CruiseGuidance : MonoBehaviour
             }
             else if (x31.position.x > 600.1f)
             {
-                if (randomx == 50)
+                if (chance == 50)
                     x31.Rotate(transform.TransformDirection(Vector3.left));
                 else
                 {

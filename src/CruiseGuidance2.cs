@@ -63,7 +63,7 @@ public class CruiseGuidance2 : MonoBehaviour
         }
         else       // cruise missile has following movements
         {
-            var randomx = UnityEngine.Random.Range(1, 1000);
+            var chance = UnityEngine.Random.Range(1, 1000);
             if (x31.position.z < 1350.1f && x31.position.z > -100)
             {
                 direction1 += 10.1f;
@@ -87,7 +87,7 @@ public class CruiseGuidance2 : MonoBehaviour
             // value.
             if (x31.position.x < -300.1f)
             {
-                if (randomx == 30)//randomly rotating
+                if (chance == 30)//randomly rotating
                     x31.Rotate(transform.TransformDirection(Vector3.left));
                 else
                 {
@@ -97,7 +97,7 @@ public class CruiseGuidance2 : MonoBehaviour
             }
             else if (x31.position.x > 600.1f)
             {
-                if (randomx == 50)//randomly rotating
+                if (chance == 50)//randomly rotating
                     x31.Rotate(transform.TransformDirection(Vector3.left));
                 else
                 {

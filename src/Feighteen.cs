@@ -22,7 +22,7 @@ public class Feighteen : MonoBehaviour
 
     private void Update()
     {
-        var randomx = UnityEngine.Random.Range(1, 1000);
+        var chance = UnityEngine.Random.Range(1, 1000);
         if (x31.position.z < 2300.1f && x31.position.z > 100)
         {
             direction1 += 10.1f;
@@ -41,7 +41,7 @@ public class Feighteen : MonoBehaviour
         // Past the x limits it turns back, except on a 1-in-999 roll.
         if (x31.position.x < -300.1f)
         {
-            if (randomx == 30)
+            if (chance == 30)
                 x31.Rotate(transform.TransformDirection(Vector3.left));
             else
             {
@@ -51,7 +51,7 @@ public class Feighteen : MonoBehaviour
         }
         else if (x31.position.x > 1000.1f)
         {
-            if (randomx == 50)
+            if (chance == 50)
                 x31.Rotate(transform.TransformDirection(Vector3.left));
             else
             {

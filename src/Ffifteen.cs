@@ -24,7 +24,7 @@ public class Ffifteen : MonoBehaviour
     // Update is called once per frame
     private void Update()
     {
-        var randomx = UnityEngine.Random.Range(1, 1000);
+        var chance = UnityEngine.Random.Range(1, 1000);
         if (x31.position.z < 2200.1f && x31.position.z > 100)
         {
             direction1 += 10.1f;
@@ -43,7 +43,7 @@ public class Ffifteen : MonoBehaviour
         // Past the x limits it turns back, except on a 1-in-999 roll.
         if (x31.position.x < -600.1f)
         {
-            if (randomx == 30)
+            if (chance == 30)
                 x31.Rotate(transform.TransformDirection(Vector3.left));
             else
             {
@@ -53,7 +53,7 @@ public class Ffifteen : MonoBehaviour
         }
         else if (x31.position.x > 600.1f)
         {
-            if (randomx == 50)
+            if (chance == 50)
                 x31.Rotate(transform.TransformDirection(Vector3.left));
             else
             {

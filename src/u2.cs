@@ -28,7 +28,7 @@ public class U2 : MonoBehaviour {
 	void Update () {
 		
 		// The int overload gives 1..99, so each equality test below holds about once in 99 frames.
-		float direction=Random.Range (1,100);
+		float chance=Random.Range (1,100);
 		
 	if((x31.position.z < 1800.1f) && (x31.position.z > 100.1f))
 		{
@@ -53,7 +53,7 @@ public class U2 : MonoBehaviour {
 		
 		else
 		{
-			if(direction==20)
+			if(chance==20)
 			{
 			
 			  x31.Rotate(transform.TransformDirection(Vector3.right), Space.World);
@@ -72,7 +72,7 @@ public class U2 : MonoBehaviour {
 		if(x31.position.x < -300.1f )
 		{
 			
-			if(direction==30)
+			if(chance==30)
 			{
 			  x31.Rotate(transform.TransformDirection(Vector3.right), Space.World);
 			
@@ -92,7 +92,7 @@ public class U2 : MonoBehaviour {
 		else if(x31.position.x > 1000.1f)
 		{
 			
-			if(direction==50)
+			if(chance==50)
 			{
 			 x31.Rotate(transform.TransformDirection(Vector3.left), Space.World);
 			}
