@@ -29,12 +29,12 @@ public class Collisiond : MonoBehaviour
     /// Any collider entering the trigger is destroyed; one named F14 also removes the tagged
     /// player.
     /// </summary>
-    private void OnTriggerEnter(Collider first)
+    private void OnTriggerEnter(Collider other)
     {
-        if (first.gameObject.name == "F14")
+        if (other.gameObject.name == "F14")
         {
             Destroy(f14.gameObject);
         }
-        Destroy(first.gameObject);// triggered object destroyed
+        Destroy(other.gameObject);// triggered object destroyed
     }
 }

@@ -59,9 +59,9 @@ public class Mig31movement : MonoBehaviour {
 	/// Only an object named exactly "Respawn" destroys both itself and this jet; other hits are
 	/// ignored.
 	/// </summary>
-	void OnCollisionEnter(Collision firstt){
-		if(firstt.gameObject.name=="Respawn"){
-			Destroy(firstt.gameObject);
+	void OnCollisionEnter(Collision collision){
+		if(collision.gameObject.name=="Respawn"){
+			Destroy(collision.gameObject);
 			Destroy(x31.gameObject);
 			Debug.Log("Collision function in mig31");
 		}

@@ -34,12 +34,12 @@ public class testing : MonoBehaviour {
 		
 	}
 	
-	void OnCollisionEnter(Collision firstt)
+	void OnCollisionEnter(Collision collision)
 	{
 		// Matches the exact object name, case included, not the tag.
-		if(firstt.gameObject.name == "mIG31")
+		if(collision.gameObject.name == "mIG31")
 		{
-			Destroy(firstt.gameObject);
+			Destroy(collision.gameObject);
 		}
 	}
 	
