@@ -36,15 +36,15 @@ public class CruiseGuidance : MonoBehaviour
         var check = false;
         if (Vector3.Distance(transform.position, target.transform.position) < 500.1f)
         {
-            check = true; ;
+            check = true;
         }
         return check;
     }
 
     private void Update()
     {
-        // The bool cast is Unity's check that target exists and is not destroyed.
-        if ((bool)target && CheckMissile())
+        // A target that is missing or destroyed converts to false.
+        if (target && CheckMissile())
         {
             var rotation = Quaternion.LookRotation(target.transform.position - transform.position, Vector3.up);//shot to target
             transform.rotation = Quaternion.Slerp(transform.rotation, rotation, Time.deltaTime * 2.1f);

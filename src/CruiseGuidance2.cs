@@ -41,7 +41,7 @@ public class CruiseGuidance2 : MonoBehaviour
 
     private void Update()
     {
-        if ((bool)target && CheckMissile())
+        if (target && CheckMissile())
         {
             // Rotate the missile towards the target
             var rotation = Quaternion.LookRotation(
