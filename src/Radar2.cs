@@ -496,7 +496,6 @@ public class Radar2 : MonoBehaviour{
 		float dist=Vector3.Distance(v3Center,v3Target)*1.0f;
 		float deltaX=v3Center.x-v3Target.x;
 		float deltaZ=v3Center.z-v3Target.z;
-		float deltaY=v3Center.y-v3Target.y;
 		// Bearing in degrees from the target back toward the center, shifted by 270 and by this
 		// object's yaw so the radar turns with the player. Example: target due east at yaw 0 gives
 		// deltaX negative, deltaZ 0, Atan2 = -90, angle = -360, so cos is 1 and the blip lands to

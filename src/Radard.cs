@@ -447,12 +447,10 @@ public class Radard : MonoBehaviour{
 		Vector3 v3Center=centerObject.position;
 		Vector3 v3Target=go.transform.position;
 		
-		// The multiply by 1.0 leaves the value unchanged. deltaY is computed but not used in
-		// placement.
+		// The multiply by 1.0 leaves the value unchanged.
 		float dist=Vector3.Distance(v3Center,v3Target)*1.0f;
 		float deltaX=v3Center.x-v3Target.x;
 		float deltaZ=v3Center.z-v3Target.z;
-		float deltaY=v3Center.y-v3Target.y;
 		// The angle is taken from the player's yaw only, so pitch and roll don't rotate the radar.
 		// Example: a target due north at yaw 0 gives Atan2(0, negative) = 180, angle = -90, so the
 		// blip is drawn straight above mapCenter.
