@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 9 to 11: enemy jets, launchers and enemy missiles.</summary>
+/// <summary>Enemy jets, launchers and enemy missiles.</summary>
 public class EnemyTests
 {
 	[Fact]

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 2 to 5: level buttons, on-screen buttons, flight and weapons.</summary>
+/// <summary>Level buttons, on-screen buttons, flight and weapons.</summary>
 public class PlayerTests
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 6 to 8: air-to-air missiles, ground attack and chaff.</summary>
+/// <summary>Air-to-air missiles, ground attack and chaff.</summary>
 public class WeaponTests
 {
 	static readonly string[] Ground = { "building1", "building3", "t34", "tank85", "rocket1", "rocketlauncher1" };

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 12 to 16: hazard, SAM counter, radar, keyboard and camera.</summary>
+/// <summary>Hazard, SAM counter, radar, keyboard and camera.</summary>
 public class WorldTests
 {
 	[Fact]
